@@ -602,12 +602,12 @@
                         outMMetric.Write(globObjectCount.ToString() +"\t");
                         outMMetric.Write(noOfLines +"\t");
 
-                        // Two fixed "0" fields are written here, between the line count and the
-                        // change values.
+                        // The change values follow the line count in the header's order, then
+                        // two fixed "0" fields for the two function columns.
+                        outMMetric.Write(durationOfChanges +"\t");
+                        outMMetric.Write(numberOfChanges+"\t");
                         outMMetric.Write("0" +"\t");
                         outMMetric.Write("0"+"\t");
-                        outMMetric.Write(numberOfChanges+"\t");
-                        outMMetric.Write(durationOfChanges +"\t");
                         outMMetric.Write((string)fileName+"\t");
                         outMMetric.WriteLine ();
                     }

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using FileDepUI;
@@ -10,42 +11,80 @@ using Xunit;
 namespace FileDepUI.Tests
 {
     /// <summary>
-    /// A fresh temp folder with its own settings.txt, made the current folder, and the form
-    /// that Main would run, shown. A timer closes any box the program opens, and the test
-    /// fails on it, so that no test waits on a modal box.
+    /// A timer that closes any box the program opens while it runs, and keeps its title, so
+    /// that no test waits on a modal box.
     /// </summary>
-    public class FormSession : IDisposable
+    public class BoxWatch : IDisposable
     {
-        public readonly string Folder;
-        public readonly FileDepForm Form;
-        public string BoxSeen = null;
-        private readonly string previousDir;
-        private readonly Timer boxWatch = new Timer();
+        public string Seen = null;
+        private readonly Timer timer = new Timer();
+        private readonly Form mainForm;
 
-        public FormSession(string settings)
+        public BoxWatch(Form mainForm)
         {
-            Folder = Path.Combine(Path.GetTempPath(), "FileDepUI-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(Folder);
-            File.WriteAllText(Path.Combine(Folder, "settings.txt"), settings);
-            previousDir = Directory.GetCurrentDirectory();
-            Directory.SetCurrentDirectory(Folder);
-            Form = new FileDepForm();
-            Form.Show();
-            boxWatch.Interval = 200;
-            boxWatch.Tick += closeBoxes;
-            boxWatch.Start();
+            this.mainForm = mainForm;
+            timer.Interval = 200;
+            timer.Tick += closeBoxes;
+            timer.Start();
         }
 
         private void closeBoxes(object sender, EventArgs e)
         {
             foreach (Form open in Application.OpenForms)
             {
-                if (open == Form)
+                if (open == mainForm)
                     continue;
-                BoxSeen = "a box opened: " + open.Text;
+                Seen = "a box opened: " + open.Text;
                 open.Close();
                 return;
             }
+        }
+
+        public void Dispose()
+        {
+            timer.Stop();
+            Assert.Null(Seen);
+        }
+    }
+
+    /// <summary>
+    /// A fresh temp folder with its own settings.txt, made the current folder, and the form
+    /// that Main would run, shown, with a BoxWatch.
+    /// </summary>
+    public class FormSession : IDisposable
+    {
+        public readonly string Folder;
+        public readonly FileDepForm Form;
+        public readonly BoxWatch Boxes;
+        private readonly string previousDir;
+
+        public FormSession(string settings)
+        {
+            Folder = NewFolder();
+            File.WriteAllText(Path.Combine(Folder, "settings.txt"), settings);
+            previousDir = Directory.GetCurrentDirectory();
+            Directory.SetCurrentDirectory(Folder);
+            Form = new FileDepForm();
+            Form.Show();
+            Boxes = new BoxWatch(Form);
+        }
+
+        public static string NewFolder()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "FileDepUI-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            return folder;
+        }
+
+        /// <summary>
+        /// Copies the named programs from the build output into the current folder.
+        /// </summary>
+        public void CopyTools(params string[] names)
+        {
+            string programFolder = typeof(FormSession).Assembly.GetCustomAttributes<AssemblyMetadataAttribute>()
+                .First(a => a.Key == "ProgramFolder").Value;
+            foreach (string name in names)
+                File.Copy(Path.Combine(programFolder, name), Path.Combine(Folder, name));
         }
 
         public T Get<T>(string field)
@@ -64,16 +103,16 @@ namespace FileDepUI.Tests
             Get<TabControl>("TabControl1").SelectedTab = (TabPage)tab;
             Get<Button>(button).PerformClick();
             Application.DoEvents();
-            Assert.Null(BoxSeen);
+            Assert.Null(Boxes.Seen);
         }
 
         public void Dispose()
         {
-            boxWatch.Stop();
             Form.Close();
             Form.Dispose();
             Directory.SetCurrentDirectory(previousDir);
             try { Directory.Delete(Folder, true); } catch (IOException) { }
+            Boxes.Dispose();
         }
     }
 }

@@ -1,0 +1,48 @@
+// Stubs.exe: the stand-in for the outside programs that FileDepUI starts. Its build copies it
+// next to FileDepUI.exe under each program's name, and it does the work of the name it was
+// started under.
+using System;
+using System.Globalization;
+using System.IO;
+using System.Reflection;
+using System.Threading;
+
+namespace Stubs
+{
+    public class Program
+    {
+        public static int Main(string[] args)
+        {
+            Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
+            string location = Assembly.GetEntryAssembly().Location.Replace('\\', '/');
+            switch(Path.GetFileNameWithoutExtension(location).ToUpperInvariant())
+            {
+                case "FILEDEP":
+                    FileDep.run();
+                    return 0;
+                case "STRONGCOMPANAL121203":
+                    StrongCompAnal.run(args);
+                    return 0;
+                case "ANALYZER":
+                    Analyzer.run(args);
+                    return 0;
+            }
+            Console.Error.WriteLine("Stubs: started under an unknown name: " + location);
+            return 1;
+        }
+
+        /// <summary>
+        /// The path of fileName from an argument "folder\fileName". Mono's process start drops a
+        /// '\' that stands outside quotes, so the argument may arrive as "folderfileName": the
+        /// folder is what stands before the file name.
+        /// </summary>
+        public static string pathOf(string arg, string fileName)
+        {
+            string folder = arg;
+            if(folder.EndsWith(fileName, StringComparison.OrdinalIgnoreCase))
+                folder = folder.Substring(0, folder.Length - fileName.Length);
+            folder = folder.TrimEnd('\\', '/');
+            return Path.Combine(folder.Length > 0 ? folder : ".", fileName);
+        }
+    }
+}
