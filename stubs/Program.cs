@@ -2,6 +2,7 @@
 // next to FileDepUI.exe under each program's name, and it does the work of the name it was
 // started under.
 using System;
+using System.Collections;
 using System.Globalization;
 using System.IO;
 using System.Reflection;
@@ -26,6 +27,18 @@ namespace Stubs
                 case "ANALYZER":
                     Analyzer.run(args);
                     return 0;
+                case "DEPVIEW":
+                    DepView.run(args);
+                    return 0;
+                case "MATRIXMAKER":
+                    MatrixMaker.run(args);
+                    return 0;
+                case "RISKCALCULATOR":
+                    Calculators.runRisk(args);
+                    return 0;
+                case "REUSABILITYINDEXCALC":
+                    Calculators.runReusability(args);
+                    return 0;
             }
             Console.Error.WriteLine("Stubs: started under an unknown name: " + location);
             return 1;
@@ -43,6 +56,22 @@ namespace Stubs
                 folder = folder.Substring(0, folder.Length - fileName.Length);
             folder = folder.TrimEnd('\\', '/');
             return Path.Combine(folder.Length > 0 ? folder : ".", fileName);
+        }
+
+        /// <summary>
+        /// The non-empty tab-separated fields of each non-empty line of a file, after its first
+        /// skip lines.
+        /// </summary>
+        public static ArrayList readFields(string fileName, int skip)
+        {
+            ArrayList lines = new ArrayList();
+            foreach(string line in File.ReadAllLines(fileName))
+            {
+                string[] fields = line.Split(new char[] { '\t' }, StringSplitOptions.RemoveEmptyEntries);
+                if(skip-- <= 0 && fields.Length > 0)
+                    lines.Add(fields);
+            }
+            return lines;
         }
     }
 }

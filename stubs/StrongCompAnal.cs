@@ -32,10 +32,9 @@ namespace Stubs
 
         private void readDepTable(string fileName)
         {
-            foreach(string line in File.ReadAllLines(fileName))
+            foreach(string[] fields in Program.readFields(fileName, 0))
             {
-                string[] fields = line.Split(new char[] { '\t' }, StringSplitOptions.RemoveEmptyEntries);
-                if(fields.Length == 0 || depsOf.ContainsKey(fields[0]))
+                if(depsOf.ContainsKey(fields[0]))
                     continue;
                 files.Add(fields[0]);
                 ArrayList deps = new ArrayList();

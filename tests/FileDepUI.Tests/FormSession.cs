@@ -106,6 +106,13 @@ namespace FileDepUI.Tests
             Assert.Null(Boxes.Seen);
         }
 
+        public void ClickMenu(string menuItem)
+        {
+            Get<MenuItem>(menuItem).PerformClick();
+            Application.DoEvents();
+            Assert.Null(Boxes.Seen);
+        }
+
         public void Dispose()
         {
             Form.Close();
