@@ -48,9 +48,16 @@ namespace Stubs
                         sources.Add(Path.GetFullPath(file));
             }
             Hashtable relOf = new Hashtable();
-            foreach(string file in sources)
-                relOf[file] = file.StartsWith(root + "/") ? file.Substring(root.Length + 1) : file.TrimStart('/');
-            sources.Sort(new RelComparer(relOf));
+            string[] rels = new string[sources.Count];
+            for(int i = 0; i < rels.Length; i++)
+            {
+                string file = (string)sources[i];
+                rels[i] = file.StartsWith(root + "/") ? file.Substring(root.Length + 1) : file.TrimStart('/');
+                relOf[file] = rels[i];
+            }
+            string[] sorted = (string[])sources.ToArray(typeof(string));
+            Array.Sort(rels, sorted, StringComparer.Ordinal);
+            sources = new ArrayList(sorted);
 
             Hashtable nameOf = new Hashtable();
             foreach(string file in sources)
@@ -223,21 +230,6 @@ namespace Stubs
                     settings.Add(key, line.Substring(index + 1));
             }
             return settings;
-        }
-
-        private class RelComparer : IComparer
-        {
-            private Hashtable relOf;
-
-            public RelComparer(Hashtable relOf)
-            {
-                this.relOf = relOf;
-            }
-
-            public int Compare(object x, object y)
-            {
-                return string.CompareOrdinal((string)relOf[x], (string)relOf[y]);
-            }
         }
     }
 }
