@@ -844,6 +844,14 @@ namespace FileDepUI
         this.StatusBar1.TabIndex = 2;
         this.StatusBar1.Text = "Ready";
         // 
+        // openFileDialog1
+        // 
+        this.openFileDialog1.RestoreDirectory = true;
+        // 
+        // saveFileDialog1
+        // 
+        this.saveFileDialog1.RestoreDirectory = true;
+        // 
         // mainMenu1
         // 
         this.mainMenu1.MenuItems.AddRange(
@@ -1057,14 +1065,15 @@ namespace FileDepUI
         string components;
 
         // The seven paths are passed as one space-separated argument string in this fixed order,
-        // which the analyzer receives positionally.
-        components = outFolder + "\\DepTable.txt " 
-                            + outFolder + "\\topo.txt "
-                            + outFolder + "\\Component.ini "
-                            + outFolder + "\\adjList.txt "
-                            + outFolder + "\\FanInForEachFile4SC.ini "
-                            + outFolder + "\\dfs.txt "
-                            + outFolder + "\\dfsrev.txt";
+        // which the analyzer receives positionally. Each path is quoted so that a space in the
+        // output folder is kept inside its argument.
+        components = "\"" + outFolder + "\\DepTable.txt\" " 
+                            + "\"" + outFolder + "\\topo.txt\" "
+                            + "\"" + outFolder + "\\Component.ini\" "
+                            + "\"" + outFolder + "\\adjList.txt\" "
+                            + "\"" + outFolder + "\\FanInForEachFile4SC.ini\" "
+                            + "\"" + outFolder + "\\dfs.txt\" "
+                            + "\"" + outFolder + "\\dfsrev.txt\"";
         RunExternalApplications.startProcess(this.StrongCompAnalFileNameTB.Text, components, true, true);
 
         //Filtering user level files. Printing results
@@ -1151,7 +1160,7 @@ namespace FileDepUI
         // form's value, and the loader reads only index 0, so the form's value wins.
         foreach(string s1 in ParaNameValueListBox.Items)
         {
-            string[] splitted =  s1.Split('=');
+            string[] splitted =  s1.Split(new char[]{'='}, 2);
             name = splitted[0];
             val = splitted[1];
             if(parameters.ContainsKey(name))
@@ -1642,12 +1651,12 @@ namespace FileDepUI
         string components;
 
         // The viewer takes a different file set from the analyzer: the FanIn/FanOut files rather
-        // than the 4SC variant.
-        components = outFolder + "\\Component.ini "
-                                    + outFolder + "\\adjList.txt "
-                                    + outFolder + "\\topo.txt "
-                                    + outFolder + "\\FanInForEachFile.ini "
-                                    + outFolder + "\\FanOutForEachFile.ini";
+        // than the 4SC variant. The paths are quoted as for the analyzer.
+        components = "\"" + outFolder + "\\Component.ini\" "
+                                    + "\"" + outFolder + "\\adjList.txt\" "
+                                    + "\"" + outFolder + "\\topo.txt\" "
+                                    + "\"" + outFolder + "\\FanInForEachFile.ini\" "
+                                    + "\"" + outFolder + "\\FanOutForEachFile.ini\"";
         // Unlike the other launches, this one passes false for the first flag.
         RunExternalApplications.startProcess(this.DepViewFileNameTB.Text, components, false, false);
     }
@@ -1709,7 +1718,7 @@ namespace FileDepUI
             string item = (string)this.ParaNameValueListBox.Items[selectedIndex];
             // An entry is split on '=' into name and value, matching the "name=value" format built
             // by the Add button and the loader.
-            string[] nameval = item.Split('=');
+            string[] nameval = item.Split(new char[]{'='}, 2);
             this.ParamNameTB.Text = nameval[0];
             this.ParamValueTB.Text = nameval[1];
            
@@ -1762,8 +1771,9 @@ namespace FileDepUI
         {
             this.StatusBar1.Text = "Generating Matrix for Risk Analysis";
 
-            // The output folder is the only argument passed to the matrix maker.
-            RunExternalApplications.startProcess(this.MatrixMakerApplNameTB.Text, this.OutPutFolderNameTB.Text,true, false);
+            // The output folder is the only argument passed to the matrix maker, quoted so that a
+            // space in it is kept.
+            RunExternalApplications.startProcess(this.MatrixMakerApplNameTB.Text, "\"" + this.OutPutFolderNameTB.Text + "\"",true, false);
 
             this.StatusBar1.Text = "Done! " + dirWhereUIis;            
         }

@@ -187,12 +187,11 @@
                             string[] arrLine=strLine.Split('\t');//tab-delimited
                             if (arrLine.Length<2)//not propoerly formatted
                                 continue;
-                            // This sits outside the inner try. A non-numeric count goes to the
-                            // outer catch and stops reading, and the table is returned with only
-                            // the lines read so far.
-                            int count=Convert.ToInt32(arrLine[1]);//getting the total component count
                             try
                             {
+                                // A non-numeric count is caught per line, so reading goes on
+                                // with the next line.
+                                int count=Convert.ToInt32(arrLine[1]);//getting the total component count
                                 // Single-file component: only the first field is recorded, with
                                 // size 1.
                                 if(count==1)//then no file name has been recorded,only count was written
@@ -613,10 +612,10 @@
                     }
                     catch(Exception ex)
                     {
-                        // The partial row is not terminated with a newline, so the next row's
-                        // fields continue on the same line.
+                        // The partial row is ended here, so the next row starts on a line of its own.
                         System.Windows.Forms.MessageBox.Show(ex.Message,"Exception in printManyMetrics");
                       
+                        outMMetric.WriteLine();
                         outMMetric.Flush();
                     }
                 }// end method printManyMetrics
@@ -646,11 +645,10 @@
                             string[] arrLine=strLine.Split('\t');//tab-delimited
                             if (arrLine.Length<2)//not propoerly formatted
                                 continue;
-                            // A non-numeric count ends reading through the outer catch, as in
-                            // getFileNameSCSize.
-                            int count=Convert.ToInt32(arrLine[1]);//getting the total component count
                             try
                             {
+                                // A non-numeric count is caught per line, as in getFileNameSCSize.
+                                int count=Convert.ToInt32(arrLine[1]);//getting the total component count
                                 if(count>1) //components having more than 1 file
                                 {
                                     string key=arrLine[0];//the first file would be the key
@@ -835,10 +833,11 @@
                 /// </summary>
                 public void printDepPlotBeforeExpandingSC()
                 {
+                    StreamWriter outFile=null;
                     try
                     {
               
-                        StreamWriter outFile=new StreamWriter(outPutDirectory+@"\DepPlotBeforeExpandingSC.ini");//output file
+                        outFile=new StreamWriter(outPutDirectory+@"\DepPlotBeforeExpandingSC.ini");//output file
                         ArrayList topSortedFiles=readTopoSortedFiles();
                         // Indices count down from the list length. For example, with 11 files the
                         // first in topo order gets 11 and the last gets 1, so 0 never collides
@@ -877,6 +876,8 @@
                     }
                     catch(Exception ex)
                     {
+                        // The rows written so far are kept and the file is released.
+                        if(outFile!=null) outFile.Close();
                         System.Windows.Forms.MessageBox.Show(ex.ToString(), "printDepPlotBeforeExpandingSC");
                     }
                 }//--end method printDepPlotBeforeExpandingSC--
@@ -932,10 +933,11 @@
                 /// </summary>
                 public void printDepPlotAfterExpandingSC()
                 {
+                    StreamWriter outFile=null;
                     try
                     {
               
-                        StreamWriter outFile=new StreamWriter(outPutDirectory+@"\DepPlotAfterExpandingSC.ini");//output file
+                        outFile=new StreamWriter(outPutDirectory+@"\DepPlotAfterExpandingSC.ini");//output file
                         ArrayList topSortedFiles=readTopSortedFilesAfterSCDetection();
                         int number=topSortedFiles.Count;//11-item, top sorted has 11 files
                         //topo sorted contains a unique index for each file
@@ -972,6 +974,8 @@
                     }
                     catch(Exception ex)
                     {
+                        // The rows written so far are kept and the file is released.
+                        if(outFile!=null) outFile.Close();
                         System.Windows.Forms.MessageBox.Show(ex.ToString(), "printDepPlotAfterExpandingSC");
                     }
                 }//--end method printDepPlotAfterExpandingSC--

@@ -41,6 +41,7 @@
                             System.Diagnostics.Process externalProcess= System.Diagnostics.Process.Start(startInfo);
                             if(wait)
                                 externalProcess.WaitForExit(); // Waits here for the process to exit.
+                            externalProcess.Close(); // Frees the handle; a process not waited for runs on.
                         }
                         else
                             MessageBox.Show(applicationName + " could not be found in " + Directory.GetCurrentDirectory (),"Missing Executable");
@@ -62,12 +63,12 @@
                 /// <param name="runAtBackground">the application should run at background if true.</param>
                 public static void startRiskCalculator(string path,string applicationName,string inputParams,bool wait,bool runAtBackground)
                 {
+                    // The current directory is process-wide, so changing it also changes how
+                    // relative paths resolve elsewhere, including getFileMetrics and the other
+                    // start methods.
+                    string currentDir=Directory.GetCurrentDirectory();
                     try
                     {
-                        // The current directory is process-wide, so changing it also changes how
-                        // relative paths resolve elsewhere, including getFileMetrics and the other
-                        // start methods.
-                        string currentDir=Directory.GetCurrentDirectory();
                         // Set a new current directory to the output   path
                         Directory.SetCurrentDirectory(path);
                         string appName=applicationName;
@@ -83,15 +84,16 @@
                             System.Diagnostics.Process externalProcess= System.Diagnostics.Process.Start(startInfo);
                             if(wait)
                                 externalProcess.WaitForExit(); // Waits here for the process to exit.
+                            externalProcess.Close(); // Frees the handle; a process not waited for runs on.
                         }
                         else
                             MessageBox.Show(applicationName + " could not be found in " + Directory.GetCurrentDirectory (),"Missing Executable");
-                        // This restore runs only on the normal path. If an exception is thrown
-                        // after the change, the current directory stays at path.
                         Directory.SetCurrentDirectory(currentDir);
                     }
                     catch(Exception e)
                     {
+                        // The current directory is restored on this path too.
+                        Directory.SetCurrentDirectory(currentDir);
                         MessageBox.Show(e.ToString());
                     }
                 }
@@ -120,6 +122,7 @@
                             System.Diagnostics.Process externalProcess= System.Diagnostics.Process.Start(startInfo);
                             if(wait)
                                 externalProcess.WaitForExit(); // Waits here for the process to exit.
+                            externalProcess.Close(); // Frees the handle; a process not waited for runs on.
                         }
                         else
                             MessageBox.Show(applicationName + " could not be found in " + Directory.GetCurrentDirectory (),"Missing Executable");

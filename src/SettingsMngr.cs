@@ -24,9 +24,10 @@
                 {
                     // Each key maps to an ArrayList of distinct values in first-seen order.
                     Hashtable htSettings = new Hashtable();
+                    StreamReader sr = null;
                     try
                     {
-                        StreamReader sr = new StreamReader(settingsFile);
+                        sr = new StreamReader(settingsFile);
 
                         string strLine;
                         //--forever loop--
@@ -36,9 +37,9 @@
                             // The Length>1 test keeps Substring(0,2) from throwing on a
                             // one-character line. Lines starting with "//" are skipped.
                             if (strLine.Length < 1 || (strLine.Length > 1 && strLine.Substring(0, 2) == "//")) continue;//comment or empty line is ignored
-                            // A line without '=' gives -1, and Substring(0,-1) then throws. The
-                            // catch ends reading and returns only the settings read so far.
+                            // A line without '=' is skipped, so the settings after it are still read.
                             int index=strLine.IndexOf("=",0);//got the first indexOf
+                            if(index < 0) continue;
                             // Only the first '=' splits the line, so values may contain '='. Keys
                             // are case-sensitive.
                             directory=strLine.Substring(0,index);//upto "="
@@ -57,11 +58,15 @@
 
                             }
                         }
-                        sr.Close();
                     }
                     catch(Exception e)
                     {
                         MessageBox.Show(e.ToString());
+                    }
+                    finally
+                    {
+                        // The file is released even when reading fails, so a later save can write it.
+                        if(sr != null) sr.Close();
                     }
                     return htSettings;
                 }//--end method

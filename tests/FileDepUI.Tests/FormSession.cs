@@ -12,17 +12,15 @@ namespace FileDepUI.Tests
 {
     /// <summary>
     /// A timer that closes any box the program opens while it runs, and keeps its title, so
-    /// that no test waits on a modal box.
+    /// that no test waits on a modal box. The main form is left open.
     /// </summary>
     public class BoxWatch : IDisposable
     {
         public string Seen = null;
         private readonly Timer timer = new Timer();
-        private readonly Form mainForm;
 
-        public BoxWatch(Form mainForm)
+        public BoxWatch()
         {
-            this.mainForm = mainForm;
             timer.Interval = 200;
             timer.Tick += closeBoxes;
             timer.Start();
@@ -32,7 +30,7 @@ namespace FileDepUI.Tests
         {
             foreach (Form open in Application.OpenForms)
             {
-                if (open == mainForm)
+                if (open is FileDepForm)
                     continue;
                 Seen = "a box opened: " + open.Text;
                 open.Close();
@@ -49,7 +47,7 @@ namespace FileDepUI.Tests
 
     /// <summary>
     /// A fresh temp folder with its own settings.txt, made the current folder, and the form
-    /// that Main would run, shown, with a BoxWatch.
+    /// that Main would run, shown, with a BoxWatch from before the form loads its settings.
     /// </summary>
     public class FormSession : IDisposable
     {
@@ -64,9 +62,9 @@ namespace FileDepUI.Tests
             File.WriteAllText(Path.Combine(Folder, "settings.txt"), settings);
             previousDir = Directory.GetCurrentDirectory();
             Directory.SetCurrentDirectory(Folder);
+            Boxes = new BoxWatch();
             Form = new FileDepForm();
             Form.Show();
-            Boxes = new BoxWatch(Form);
         }
 
         public static string NewFolder()

@@ -45,7 +45,7 @@ namespace FileDepUI.Tests
         [Fact]
         public void ComponentIniGivesEachMemberItsSizeAndDensityCountsComponents()
         {
-            using (new BoxWatch(null))
+            using (new BoxWatch())
             {
                 MetricComposer mc = composer();
                 Hashtable sizes = mc.getFileNameSCSize();
@@ -66,7 +66,7 @@ namespace FileDepUI.Tests
             write("topo.txt", "D\tB\t\nA\t\n");
             write("adjList.txt", "D\tB\tA\t\nB\tA\t\nA\t\n");
             write("DepTableTabDelimited.txt", "D\tB\tA\t\nB\tC\t\nC\tB\tA\t\nA\t\n");
-            using (new BoxWatch(null))
+            using (new BoxWatch())
             {
                 MetricComposer mc = composer();
                 mc.printTopSortedFilesAfterSCDetection();
@@ -83,7 +83,7 @@ namespace FileDepUI.Tests
         [Fact]
         public void FanTablesSkipTwoHeaderLinesAndDensitiesCountFilesPerValue()
         {
-            using (new BoxWatch(null))
+            using (new BoxWatch())
             {
                 MetricComposer mc = composer();
                 Assert.Equal(new object[] { "D", "B", "C", "A" }, mc.getProcessedFileList().ToArray());
@@ -99,7 +99,7 @@ namespace FileDepUI.Tests
         [Fact]
         public void GlobalObjectsNamedWithColonAreNotCounted()
         {
-            using (new BoxWatch(null))
+            using (new BoxWatch())
             {
                 Hashtable counts = composer().getFileNameGObjectCount();
                 Assert.Equal(1, counts["A"]);
@@ -111,7 +111,7 @@ namespace FileDepUI.Tests
         public void ManyMetricsRowPutsEachValueUnderItsHeaderAndZeroForAnUnknownFile()
         {
             ArrayList analyzed = new ArrayList(new string[] { "4", "9", "3.00", "20", "12.50", "3", "80", "7", "30" });
-            using (new BoxWatch(null))
+            using (new BoxWatch())
             {
                 MetricComposer mc = composer();
                 mc.printHeader4ManyMetrics();

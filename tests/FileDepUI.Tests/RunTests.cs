@@ -11,7 +11,8 @@ namespace FileDepUI.Tests
 
         /// <summary>
         /// A small C tree: a.h and lib/b.h include each other, main.c includes a.h and util.h
-        /// and nobody includes it; main.c defines a global and a function with an if.
+        /// and nobody includes it; main.c defines a global and a function with an if. The
+        /// output folder beside it has a space in its name.
         /// </summary>
         public static string MakeTree(string folder)
         {
@@ -23,7 +24,7 @@ namespace FileDepUI.Tests
             File.WriteAllText(Path.Combine(proj, "main.c"),
                 "#include <stdio.h>\n#include \"a.h\"\n#include \"util.h\"\n\nint counter = 0;\n\n" +
                 "int main(void)\n{\n    if (counter > 1)\n        return 1;\n    return 0;\n}\n");
-            Directory.CreateDirectory(Path.Combine(folder, "out"));
+            Directory.CreateDirectory(Path.Combine(folder, "out dir"));
             return proj;
         }
 
@@ -37,7 +38,7 @@ namespace FileDepUI.Tests
         {
             string folder = FormSession.NewFolder();
             string proj = MakeTree(folder);
-            string outFolder = Path.Combine(folder, "out");
+            string outFolder = Path.Combine(folder, "out dir");
             using (FormSession s = new FormSession("PROJECT_PATH=" + proj + "\nOUTPUT_PATH=" + outFolder + "\nRUN_PREPROCESSOR=NO\n"))
             {
                 s.CopyTools(Finder);
@@ -75,7 +76,7 @@ namespace FileDepUI.Tests
         {
             string folder = FormSession.NewFolder();
             string proj = MakeTree(folder);
-            string outFolder = Path.Combine(folder, "out");
+            string outFolder = Path.Combine(folder, "out dir");
             string list = Path.Combine(folder, "files.txt");
             File.WriteAllLines(list, new string[] { Path.Combine(proj, "main.c"), Path.Combine(proj, "util.h") });
             File.WriteAllText(Path.Combine(outFolder, "UnUsedFiles.txt"), "stale\n");

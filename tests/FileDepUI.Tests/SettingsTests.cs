@@ -28,7 +28,8 @@ namespace FileDepUI.Tests
         [Fact]
         public void SaveWritesEveryKeyAndTheListToTheFileAndToSettingsTxt()
         {
-            using (FormSession s = new FormSession("OUTPUT_PATH=/out\nINCLUDE_DIR=/usr/include\n"))
+            // A line without '=' is passed over, and the settings after it still load and save.
+            using (FormSession s = new FormSession("OUTPUT_PATH=/out\nno equals sign\nINCLUDE_DIR=/usr/include\n"))
             {
                 s.Get<TextBox>("SettingsFileNameTB").Text = "other.txt";
                 s.Get<CheckBox>("IncludeGlobalFuncCheckBox").Checked = true;

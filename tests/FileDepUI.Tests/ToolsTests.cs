@@ -21,7 +21,7 @@ namespace FileDepUI.Tests
         public ToolsTests()
         {
             string proj = RunTests.MakeTree(folder);
-            outFolder = Path.Combine(folder, "out");
+            outFolder = Path.Combine(folder, "out dir");
             name = outFolder + "\\SysUserInclRemoved\\";
             session = new FormSession("PROJECT_PATH=" + proj + "\nOUTPUT_PATH=" + outFolder + "\nRUN_PREPROCESSOR=NO\n");
             session.CopyTools(RunTests.Finder);
