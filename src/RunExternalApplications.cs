@@ -88,13 +88,15 @@
                         }
                         else
                             MessageBox.Show(applicationName + " could not be found in " + Directory.GetCurrentDirectory (),"Missing Executable");
-                        Directory.SetCurrentDirectory(currentDir);
                     }
                     catch(Exception e)
                     {
-                        // The current directory is restored on this path too.
-                        Directory.SetCurrentDirectory(currentDir);
                         MessageBox.Show(e.ToString());
+                    }
+                    finally
+                    {
+                        // The current directory is restored whether or not the start failed.
+                        Directory.SetCurrentDirectory(currentDir);
                     }
                 }
 
