@@ -33,7 +33,7 @@
                         //--forever loop--
                         while (((strLine = sr.ReadLine()) != null))
                         {
-                            string directory,description;
+                            string key,value;
                             // The Length>1 test keeps Substring(0,2) from throwing on a
                             // one-character line. Lines starting with "//" are skipped.
                             if (strLine.Length < 1 || (strLine.Length > 1 && strLine.Substring(0, 2) == "//")) continue;//comment or empty line is ignored
@@ -42,19 +42,19 @@
                             if(index < 0) continue;
                             // Only the first '=' splits the line, so values may contain '='. Keys
                             // are case-sensitive.
-                            directory=strLine.Substring(0,index);//upto "="
-                            description=strLine.Substring(index+1);//afte "="
-                            if(htSettings.ContainsKey(directory))
+                            key=strLine.Substring(0,index);//upto "="
+                            value=strLine.Substring(index+1);//afte "="
+                            if(htSettings.ContainsKey(key))
                             {
                                 // An exact repeat of a value under the same key is dropped.
-                                if(!((ArrayList)htSettings[directory]).Contains(description))
-                                    ((ArrayList)htSettings[directory]).Add(description);
+                                if(!((ArrayList)htSettings[key]).Contains(value))
+                                    ((ArrayList)htSettings[key]).Add(value);
                             }
                             else
                             {
                                 ArrayList arrValues=new ArrayList();
-                                arrValues.Add(description);
-                                htSettings.Add(directory,arrValues);//in the settings file,first entry becomes the key
+                                arrValues.Add(value);
+                                htSettings.Add(key,arrValues);//in the settings file,first entry becomes the key
 
                             }
                         }
