@@ -304,8 +304,8 @@
                     try
                     {
             
-                        string fanInFIle=outPutDirectory+@"\FanInForEachFile.ini";
-                        StreamReader sr = new StreamReader(fanInFIle);//fan in file
+                        string fanInFile=outPutDirectory+@"\FanInForEachFile.ini";
+                        StreamReader sr = new StreamReader(fanInFile);//fan in file
             
                         string strLine;
                         int callCounter=0;
@@ -351,8 +351,8 @@
                     try
                     {
             
-                        string fanInFIle=outPutDirectory+@"\FanInForEachFile.ini";
-                        StreamReader sr = new StreamReader(fanInFIle);//fan in file
+                        string fanInFile=outPutDirectory+@"\FanInForEachFile.ini";
+                        StreamReader sr = new StreamReader(fanInFile);//fan in file
             
                         string strLine;
                         int callCounter=0;
@@ -400,8 +400,8 @@
                     Hashtable htTemp=new Hashtable();
                     try
                     {
-                        string fanOutFIle=outPutDirectory+@"\FanOutForEachFile.ini";
-                        StreamReader sr = new StreamReader(fanOutFIle);//fan out file
+                        string fanOutFile=outPutDirectory+@"\FanOutForEachFile.ini";
+                        StreamReader sr = new StreamReader(fanOutFile);//fan out file
             
                         string strLine;
                         int callCounter=0;
@@ -418,10 +418,10 @@
                             try
                             {
                                 string fileName=arrLine[0];//file name
-                                string fanInNumber=arrLine[1];//fanout number
+                                string fanOutNumber=arrLine[1];//fanout number
                                 // The value stays a string, and the first entry wins on a
                                 // duplicate name.
-                                htTemp.Add(fileName,fanInNumber);
+                                htTemp.Add(fileName,fanOutNumber);
                             }
                             catch(Exception e)
                             {
