@@ -46,7 +46,6 @@
                     // shows a message box. No exception reaches the caller.
                     try
                     {
-                        string fileName;
                         int fanInSize;
                         Hashtable htTemp=new Hashtable();
                    
@@ -54,7 +53,6 @@
                         // of 0, 2, 2 and 5 give 0→1, 2→2 and 5→1.
                         foreach(DictionaryEntry entry in htFileNameFanInSize)
                         {
-                            fileName=(string)entry.Key;//the file name
                             // Convert.ToInt32 parses the stored text. A non-numeric fan-in throws
                             // and ends the whole report through the outer catch.
                             fanInSize=Convert.ToInt32(entry.Value); //the fanin of the file
@@ -88,14 +86,12 @@
                     try
                     {
             
-                        string fileName;
                         int fanOutSize;
                         Hashtable htTemp=new Hashtable();
                    
                         // Same counting as the fan-in density, done over the fan-out table.
                         foreach(DictionaryEntry entry in htFileNameFanOutSize)
                         {
-                            fileName=(string)entry.Key;//the file name
                             fanOutSize=Convert.ToInt32(entry.Value); //the fanout of the file
                             if(htTemp.ContainsKey(fanOutSize))//track how many files have same fanout
                                 htTemp[fanOutSize]=(int)htTemp[fanOutSize]+1;
@@ -126,7 +122,6 @@
                     try
                     {
             
-                        string fileName;
                         int scSize;
                         Hashtable htTemp=new Hashtable();
                    
@@ -134,7 +129,6 @@
                         // count for N.
                         foreach(DictionaryEntry entry in htFileNameSCSize)
                         {
-                            fileName=(string)entry.Key;//the file name
                             scSize=Convert.ToInt32(entry.Value); //scSize
                             if(htTemp.ContainsKey(scSize))// keep track of the number of files having the same strong component
                                 htTemp[scSize]=(int)htTemp[scSize]+1;
@@ -607,7 +601,7 @@
                         outMMetric.Write(numberOfChanges+"\t");
                         outMMetric.Write("0" +"\t");
                         outMMetric.Write("0"+"\t");
-                        outMMetric.Write((string)fileName+"\t");
+                        outMMetric.Write(fileName+"\t");
                         outMMetric.WriteLine ();
                     }
                     catch(Exception ex)

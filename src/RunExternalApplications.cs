@@ -71,13 +71,12 @@
                     {
                         // Set a new current directory to the output   path
                         Directory.SetCurrentDirectory(path);
-                        string appName=applicationName;
-                        // appName is relative, so it is looked up inside path after the directory
-                        // change.
-                        if(File.Exists(appName))//check
+                        // applicationName is relative, so it is looked up inside path after the
+                        // directory change.
+                        if(File.Exists(applicationName))//check
                         {
                             System.Diagnostics.ProcessStartInfo startInfo=new System.Diagnostics.ProcessStartInfo();
-                            startInfo.FileName=appName;
+                            startInfo.FileName=applicationName;
                             if(runAtBackground)//should run at background
                                 startInfo.WindowStyle=System.Diagnostics.ProcessWindowStyle.Hidden;
                             startInfo.Arguments=inputParams;//path is the output file, dbg path is the input. also check for generating image, parameter 4
