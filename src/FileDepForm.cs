@@ -1005,8 +1005,6 @@ namespace FileDepUI
     private void RunButton_Click(object sender, System.EventArgs e)
     {
         
-        String components ;
-     
         try
         {   
             // Confirmation is asked only when the preprocessor will run, because that run clears
@@ -1031,9 +1029,7 @@ namespace FileDepUI
             this.StatusBar1.Text = "Analyzing...";
             // The dependency finder gets no arguments, and it presumably picks up its
             // configuration from the saved settings file.
-            components = "";
-            
-            RunExternalApplications.startProcess(this.DependencyFinderNameTB.Text, components,true, false);
+            RunExternalApplications.startProcess(this.DependencyFinderNameTB.Text, "",true, false);
 
             // Metrics are generated from the files written by the dependency finder, so this must
             // come after it. The Generate Metrics button reruns this step alone on existing
@@ -1062,19 +1058,19 @@ namespace FileDepUI
         //Running StrongCompAnal.exe
 
         string outFolder = OutPutFolderNameTB.Text;
-        string components;
+        string inputParams;
 
         // The seven paths are passed as one space-separated argument string in this fixed order,
         // which the analyzer receives positionally. Each path is quoted so that a space in the
         // output folder is kept inside its argument.
-        components = "\"" + outFolder + "\\DepTable.txt\" " 
+        inputParams = "\"" + outFolder + "\\DepTable.txt\" " 
                             + "\"" + outFolder + "\\topo.txt\" "
                             + "\"" + outFolder + "\\Component.ini\" "
                             + "\"" + outFolder + "\\adjList.txt\" "
                             + "\"" + outFolder + "\\FanInForEachFile4SC.ini\" "
                             + "\"" + outFolder + "\\dfs.txt\" "
                             + "\"" + outFolder + "\\dfsrev.txt\"";
-        RunExternalApplications.startProcess(this.StrongCompAnalFileNameTB.Text, components, true, true);
+        RunExternalApplications.startProcess(this.StrongCompAnalFileNameTB.Text, inputParams, true, true);
 
         //Filtering user level files. Printing results
 
@@ -1648,17 +1644,17 @@ namespace FileDepUI
     {
         
         string outFolder = OutPutFolderNameTB.Text;
-        string components;
+        string inputParams;
 
         // The viewer takes a different file set from the analyzer: the FanIn/FanOut files rather
         // than the 4SC variant. The paths are quoted as for the analyzer.
-        components = "\"" + outFolder + "\\Component.ini\" "
+        inputParams = "\"" + outFolder + "\\Component.ini\" "
                                     + "\"" + outFolder + "\\adjList.txt\" "
                                     + "\"" + outFolder + "\\topo.txt\" "
                                     + "\"" + outFolder + "\\FanInForEachFile.ini\" "
                                     + "\"" + outFolder + "\\FanOutForEachFile.ini\"";
         // Unlike the other launches, this one passes false for the first flag.
-        RunExternalApplications.startProcess(this.DepViewFileNameTB.Text, components, false, false);
+        RunExternalApplications.startProcess(this.DepViewFileNameTB.Text, inputParams, false, false);
     }
 
     private void SaveAsPSettingsButton_Click(object sender, System.EventArgs e)
